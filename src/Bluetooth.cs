@@ -63,9 +63,9 @@ namespace Lorvafen.Utilities
 			/// <summary>
 			/// Sets the mode.
 			/// </summary>
-			/// <param name="pdwMode">The pdw mode.</param>
+			/// <param name="dwMode">The dw mode.</param>
 			[DllImport("bthutil.dll", EntryPoint = "BthSetMode")]
-			internal static extern int BthSetMode(int pdwMode);
+			internal static extern int BthSetMode(int dwMode);
 
 			/// <summary>
 			/// Prevents a default instance of the <see cref="NativeMethods" /> class from being created.
